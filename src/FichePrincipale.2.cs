@@ -49,6 +49,9 @@ namespace TORRIZO
         // prise en compte du HTTPS
         public static bool ModeHTTPS = false;   // Initialisation par défaut du mode HTTP
 
+        // Valeur "vérification nécessaire" des infos de vérification (val) renvoyées par le GetStatus
+        public const int RVERIVAL_1_NECESS = 1;
+
 
 
         public static bool RecupereChemin()

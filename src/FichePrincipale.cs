@@ -103,7 +103,7 @@ namespace TORRIZO
             Journal.Text = "";
         }
 
-        public void Log(string[] Message)
+        public void Log(params string[] Message)
         {
             // Pour passer dans l'espace applicatif 
             if (Journal.InvokeRequired)

@@ -147,4 +147,33 @@ namespace TORRIZO {
         /// </summary>
         public TTiroir Tiroir = new TTiroir();
     }
+
+    /// <summary>
+    /// Evénements lus par les fiches de test : eveAppareil est le StatusChangeEvent
+    /// (TEvenementCash.__EVENEMENT_STATUS_CHANGE), le seul qui porte un montant dans Info.
+    /// </summary>
+    public enum TEnumEvenement
+    {
+        eveAppareil = TEvenementCash.__EVENEMENT_STATUS_CHANGE
+    }
+
+    /// <summary>
+    /// Status du monnayeur (AppareilCode) pendant lesquels de l'argent est inséré en dépôt.
+    /// </summary>
+    public enum TEnumAppareilCode
+    {
+        apcInsert1 = TGlory.__STATUS_CODE_DEPOSIT_WAIT,
+        apcInsert2 = TGlory.__STATUS_CODE_DEPOSIT_COUNTING,
+        apcRollerDatas = TGlory.__STATUS_CODE_CALCAMOUNT
+    }
+
+    /// <summary>
+    /// Status du monnayeur (AppareilCode) pendant un remplissage ou une collecte.
+    /// </summary>
+    public static class TTypeAppareil
+    {
+        public const int taCassette1Entrance = TGlory.__STATUS_CODE_WAITREPLENISH;
+        public const int taCassette2Entrance = TGlory.__STATUS_CODE_CALCREPLENISH;
+        public const int taCollecteur = TGlory.__STATUS_CODE_COLLECT;
+    }
 }

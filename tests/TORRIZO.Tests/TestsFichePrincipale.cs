@@ -1,0 +1,26 @@
+using System.Windows.Forms;
+using Xunit;
+
+namespace TORRIZO.Tests
+{
+    public class TestsFichePrincipale
+    {
+        [Fact]
+        public void FenetreOuverteSansMonnayeur_JournalMontreEchecActivation()
+        {
+            TEnvironnement.Dossier(TEnvironnement.PortMachineAbsente);
+            FichePrincipale fiche = new FichePrincipale();
+            try
+            {
+                fiche.Show();
+                Assert.True(TEnvironnement.Attendre(() => TEnvironnement.Journal(fiche).Contains("Code retour : 501")), TEnvironnement.Journal(fiche));
+                Assert.Contains("COMMUNICATION GLORY : connexion au service cash sur l'adresse http://127.0.0.1:" + TEnvironnement.PortMachineAbsente, TEnvironnement.Journal(fiche));
+                Assert.True(fiche.Visible);
+            }
+            finally
+            {
+                fiche.Close();
+            }
+        }
+    }
+}
