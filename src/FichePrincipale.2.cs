@@ -171,6 +171,7 @@ namespace TORRIZO
                     writer.WriteElementString("NE_PAS_TRACER_HEARTBEAT", NotTraceHeartBeat.ToString());
                     writer.WriteElementString("SAUVEGARDER_LOG", SauveLog.ToString());
                     writer.WriteElementString("TIMEOUT_EVENEMENT", TimeOutEvenement.ToString());
+                    writer.WriteElementString("FORCER_RESET", ForcerReset.ToString());
                     writer.WriteElementString("TRACE_ECHANGE_TRAME_BRITELOR_INTERFACE", TraceTrameBritelor.ToString());
 
                     // sauvegarde du mode HTTPS

@@ -274,7 +274,7 @@ namespace TORRIZO
             {
                 Reponse.Reinit();
                 //url cash 
-                TLibrairie.UrlCash = "http://";
+                TLibrairie.UrlCash = TLibrairie.ModeHTTPS ? "https://" : "http://";
                 TLibrairie.UrlCash = TLibrairie.UrlCash + TLibrairie.AdresseIPCash + "/axis2/services/BrueBoxService/";
 
                 FFichePrincipale.Log("COMMUNICATION GLORY : connexion au service cash sur l'adresse " + TLibrairie.UrlCash + "." + Environment.NewLine);
@@ -542,9 +542,7 @@ namespace TORRIZO
                     Reponse.Erreur = true;
                 }
                 Reponse.Resultat = Routine.Entier(LResponse.result);
-                // The result code is passed to the status-code message table here, not to the
-                // result message table.
-                Reponse.Message = TLibrairie.GetMsgStatusCode(Reponse.Resultat);
+                Reponse.Message = TLibrairie.GetMsgResultat(Reponse.Resultat);
                 AlimenteTiroir(LResponse.Cash, LResponse.CashUnits, Reponse.Tiroir, 3, 4, ref Reponse.Info1);
                 #endregion
             }
@@ -740,7 +738,7 @@ namespace TORRIZO
                     Reponse.Erreur = true;
                 }
                 Reponse.Resultat = Routine.Entier(arg.Result.result);
-                Reponse.Message = TLibrairie.GetMsgStatusCode(Reponse.Resultat);
+                Reponse.Message = TLibrairie.GetMsgResultat(Reponse.Resultat);
                 //recuperer unitno et st et piece et denomination et RESIDU et OVFSTATE
                 AlimenteTiroir(arg.Result.Cash, arg.Result.CashUnits, Reponse.Tiroir, 3, 4, ref Reponse.Info1);
                 #endregion
@@ -948,7 +946,7 @@ namespace TORRIZO
                 if (Routine.Entier(LResponse.result) != __RESULT_COMPLETE)
                     Reponse.Erreur = true;
                 Reponse.Resultat = Routine.Entier(LResponse.result);
-                Reponse.Message = TLibrairie.GetMsgStatusCode(Reponse.Resultat);
+                Reponse.Message = TLibrairie.GetMsgResultat(Reponse.Resultat);
                 //récupération status
                 if (LResponse.Status != null)
                 {
