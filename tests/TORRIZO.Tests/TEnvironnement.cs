@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
@@ -48,6 +50,50 @@ namespace TORRIZO.Tests
                 Thread.Sleep(20);
             }
             return true;
+        }
+
+        /// <summary>
+        /// Lance Action (qui ouvre une fenêtre modale) ; pendant ce temps une minuterie passe
+        /// chaque fenêtre ouverte à Traiter, et ferme les MessageBox en retenant leur texte.
+        /// Traiter ne doit pas bloquer : un clic qui ouvre une autre fenêtre modale passe par
+        /// BeginInvoke.
+        /// </summary>
+        public static List<string> AvecDialogues(Action Action, Action<Form> Traiter)
+        {
+            List<string> messages = new List<string>();
+            System.Windows.Forms.Timer minuterie = new System.Windows.Forms.Timer { Interval = 200 };
+            minuterie.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.Visible) continue;
+                    if (f.GetType().FullName.Contains("MessageBox"))
+                    {
+                        messages.Add(string.Join(" ", Tous(f).Select(c => c.Text)));
+                        f.Close();
+                    }
+                    else Traiter(f);
+                }
+            };
+            minuterie.Start();
+            try
+            {
+                Action();
+            }
+            finally
+            {
+                minuterie.Dispose();
+            }
+            return messages;
+        }
+
+        private static IEnumerable<Control> Tous(Control Parent)
+        {
+            foreach (Control c in Parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in Tous(c)) yield return d;
+            }
         }
 
         public static string Journal(Form Fiche)
