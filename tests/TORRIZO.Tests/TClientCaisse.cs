@@ -11,8 +11,9 @@ namespace TORRIZO.Tests
     /// </summary>
     public static class TClientCaisse
     {
-        public static string Demander(string Trame, int Port = TEnvironnement.PortBritelor)
+        public static string Demander(string Trame)
         {
+            int Port = TEnvironnement.PortBritelor;
             Task<string> echange = Task.Run(() =>
             {
                 using (TcpClient client = new TcpClient("127.0.0.1", Port))
