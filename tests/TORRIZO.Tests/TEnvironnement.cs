@@ -24,7 +24,7 @@ namespace TORRIZO.Tests
         public static readonly int PortEvenement = 15561 + Decalage;
         public static readonly int PortBritelor = 16212 + Decalage;
 
-        public static string Dossier(int PortSoap)
+        public static string Dossier(int PortSoap, string Complement = "<MODE_HTTPS>False</MODE_HTTPS>")
         {
             string dossier = Path.Combine(Path.GetTempPath(), "TORRIZO_TEST_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dossier);
@@ -35,7 +35,7 @@ namespace TORRIZO.Tests
                 "<ADRESSE_IP_ATTENTE_CASH>127.0.0.1</ADRESSE_IP_ATTENTE_CASH>" +
                 "<PORT_BRITELOR>" + PortBritelor + "</PORT_BRITELOR>" +
                 "<TRACE_EVENEMENT_CASH>True</TRACE_EVENEMENT_CASH>" +
-                "<TIMEOUT_EVENEMENT>30</TIMEOUT_EVENEMENT>" +
+                "<TIMEOUT_EVENEMENT>30</TIMEOUT_EVENEMENT>" + Complement +
                 "</CONFIGURATION>");
             Directory.SetCurrentDirectory(dossier);
             return dossier;

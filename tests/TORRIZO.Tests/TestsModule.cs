@@ -76,7 +76,7 @@ namespace TORRIZO.Tests
             ToolStripItem module = TProgramme.Element(P.Fiche, "BModuleActif");
             module.PerformClick();
             string xml = Path.Combine(P.Dossier, "TORRIZO.XML");
-            File.WriteAllText(xml, File.ReadAllText(xml).Replace("</CONFIGURATION>", "<FORCER_RESET>True</FORCER_RESET><MODE_HTTPS>False</MODE_HTTPS></CONFIGURATION>"));
+            File.WriteAllText(xml, File.ReadAllText(xml).Replace("</CONFIGURATION>", "<FORCER_RESET>True</FORCER_RESET></CONFIGURATION>"));
             TLibrairie.ChargerConfiguration(P.Fiche);
             string adresseLue = null;
             try
