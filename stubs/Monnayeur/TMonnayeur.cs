@@ -257,7 +257,7 @@ namespace Monnayeur
         /// <summary>
         /// ChangeOperation : la réponse est retenue (ce fil attend) jusqu'à ce que le dépôt
         /// atteigne Amount, puis le dépôt rejoint les comptes et le rendu est payé, plus grande
-        /// dénomination d'abord. Amount de la réponse = montant déposé.
+        /// dénomination d'abord. Amount de la réponse = montant du paiement.
         /// </summary>
         public ChangeResponseType Change(ChangeRequestType Requete)
         {
@@ -307,7 +307,7 @@ namespace Monnayeur
                 TJournal.Ecrire("PAIEMENT termine : depose " + LDepose + ", rendu " + LReste + Detail(LRendu));
             }
             Fermer();
-            RepondrePaiement(ReponseChange(LResultat, LDepose, LEntree, LSortie), false);
+            RepondrePaiement(ReponseChange(LResultat, FMontantAttendu, LEntree, LSortie), false);
         }
 
         /// <summary>
@@ -379,7 +379,7 @@ namespace Monnayeur
                 long LDepose = MontantDepot();
                 TJournal.Ecrire("PAIEMENT annule : depot de " + LDepose + " rendu" + Detail(LDepot));
                 Fermer();
-                RepondrePaiement(ReponseChange(RESULTAT_ANNULE, LDepose, Especes(CASH_ENTREE, null), Especes(CASH_SORTIE, LDepot)), true);
+                RepondrePaiement(ReponseChange(RESULTAT_ANNULE, FMontantAttendu, Especes(CASH_ENTREE, null), Especes(CASH_SORTIE, LDepot)), true);
                 return new ChangeCancelResponseType { result = Texte(RESULTAT_OK) };
             }
         }
@@ -775,7 +775,7 @@ namespace Monnayeur
                         long LDepose = MontantDepot();
                         TJournal.Ecrire(Libelle + " : paiement interrompu, depot de " + LDepose + " rendu" + Detail(LDepot));
                         Fermer();
-                        RepondrePaiement(ReponseChange(RESULTAT_RESET, LDepose, Especes(CASH_ENTREE, null), Especes(CASH_SORTIE, LDepot)), false);
+                        RepondrePaiement(ReponseChange(RESULTAT_RESET, FMontantAttendu, Especes(CASH_ENTREE, null), Especes(CASH_SORTIE, LDepot)), false);
                         LPaiementInterrompu = true;
                         break;
                     case TOperation.RemplissageCassette:

@@ -36,6 +36,16 @@ namespace TORRIZO.Tests
             Bouton(Fiche, "BClearLog").PerformClick();
         }
 
+        /// <summary>Ajoute de l'argent aux comptes du monnayeur par un cash-in complet.</summary>
+        public void Deposer(string Ligne)
+        {
+            int insertions = Monnayeur.Compte("INSERTION ");
+            Assert.True(Fiche.Glory.StartCashIn(new TRequete { ID = "TEST", NumSequence = "1" }), Fiche.Glory.Reponse.Message);
+            Monnayeur.Inserer(Ligne);
+            Assert.True(Monnayeur.AttendreLigne("INSERTION ", insertions + 1), Monnayeur.Sortie());
+            Assert.True(Fiche.Glory.EndCashIn(new TRequete { ID = "TEST", NumSequence = "2" }), Fiche.Glory.Reponse.Message);
+        }
+
         public static Button Bouton(Form Fiche, string Nom)
         {
             return (Button)Fiche.Controls.Find(Nom, true)[0];

@@ -78,16 +78,16 @@ namespace TORRIZO.Tests
         [Fact]
         public void Paiement_ResultatParEtatInterface_PuisAnnulation()
         {
-            Assert.Equal("2", TClientCaisse.Champs("6;ID;1;2530")[0]);
+            P.Deposer("500 1");
+            Assert.Equal("2", TClientCaisse.Champs("6;ID;1;2500")[0]);
             P.Monnayeur.Inserer("2000 1");
             P.Monnayeur.Inserer("1000 1");
             string[] fin = Resultat();
             Assert.Equal(new[] { "5", "6", "False", "0" }, fin.Take(4).ToArray());
+            Assert.Equal("2500", fin[13]);
             Assert.Equal(1, Billets(fin, 0, 4));
             Assert.Equal(1, Billets(fin, 0, 5));
-            Assert.Equal(2, Pieces(fin, 1, 0));
-            Assert.Equal(1, Pieces(fin, 1, 2));
-            Assert.Equal(1, Pieces(fin, 1, 3));
+            Assert.Equal(1, Billets(fin, 1, 6));
 
             Assert.Equal("2", TClientCaisse.Champs("6;ID;1;5000")[0]);
             P.Monnayeur.Inserer("2000 1");
@@ -137,6 +137,8 @@ namespace TORRIZO.Tests
         [Fact]
         public void CollecteCashOutRetourPuissanceEtReset()
         {
+            P.Deposer("500 2");
+            P.Deposer("200 1");
             Assert.Equal("2", TClientCaisse.Champs("18;ID;1;" + Tiroir(new[] { 0, 0, 0, 0, 0, 0, 1 }, new[] { 1, 0, 0, 0, 0, 0, 0, 0 }))[0]);
             string[] paye = Resultat();
             Assert.Equal(new[] { "5", "18", "False", "0" }, paye.Take(4).ToArray());

@@ -23,15 +23,6 @@ namespace TORRIZO.Tests
 
         #region "OUTILS"
         /// <summary>Met de l'argent dans la machine par un cash-in (Ligne : "fv nombre").</summary>
-        private void Deposer(string Ligne)
-        {
-            int insertions = P.Monnayeur.Compte("INSERTION ");
-            Assert.True(P.Fiche.Glory.StartCashIn(new TRequete { ID = "TEST", NumSequence = "1" }), P.Fiche.Glory.Reponse.Message);
-            P.Monnayeur.Inserer(Ligne);
-            Assert.True(P.Monnayeur.AttendreLigne("INSERTION ", insertions + 1), P.Monnayeur.Sortie());
-            Assert.True(P.Fiche.Glory.EndCashIn(new TRequete { ID = "TEST", NumSequence = "2" }), P.Fiche.Glory.Reponse.Message);
-        }
-
         /// <summary>
         /// Clique Bouton, dont le traitement fait tourner la boucle de messages jusqu'à sa fin.
         /// Pendant ce temps une minuterie relève Suivi ; dès que le monnayeur a écrit Ouverture
@@ -161,7 +152,7 @@ namespace TORRIZO.Tests
         [Fact]
         public void Inventaire_MontreLesComptesParDenominationEtLeurNiveau()
         {
-            Deposer("2000 6");
+            P.Deposer("2000 6");
             FicheTest test = new FicheTest(P.Fiche);
             test.Show();
             try
@@ -184,7 +175,7 @@ namespace TORRIZO.Tests
         [Fact]
         public void Collect_CstExitVerification_JournalMontreLeCollecteEtInventaireLeVide()
         {
-            Deposer("500 2");
+            P.Deposer("500 2");
             FicheTest test = new FicheTest(P.Fiche);
             test.Show();
             try
@@ -200,7 +191,7 @@ namespace TORRIZO.Tests
                 Assert.Equal(f.txtStatusEmp.BackColor, f.txtDBilletValue7.BackColor);
                 Assert.Equal(dansLaMachine, f.txtIBilletValue7.Text);
 
-                Deposer("2000 1");
+                P.Deposer("2000 1");
                 journal = Cliquer(test, "BCollectExit")[0];
                 Assert.Contains("Collect 'Cash Details' : " + Environment.NewLine + "1 billet(s) de 20 Euro", journal);
                 Assert.Equal("0", Inventaire(test).txtDBilletValue5.Text);
@@ -221,7 +212,7 @@ namespace TORRIZO.Tests
         [Fact]
         public void CashOut_PaieUnBilletDeCinqEuros()
         {
-            Deposer("500 1");
+            P.Deposer("500 1");
             FicheTest test = new FicheTest(P.Fiche);
             test.Show();
             try
@@ -239,7 +230,7 @@ namespace TORRIZO.Tests
         [Fact]
         public void Encaissement_MontantEnCoursPuisEncaisseEtRendu_CancelRendLArgent()
         {
-            Deposer("500 1");
+            P.Deposer("500 1");
             FicheEncaissement fiche = new FicheEncaissement(P.Fiche);
             fiche.Show();
             try
@@ -254,6 +245,8 @@ namespace TORRIZO.Tests
                 Assert.StartsWith("CODE RESULTAT: [0] : OK", message);
                 Assert.Contains("Montant encaissé : " + Environment.NewLine + "2 billet(s) de 10 Euro", message);
                 Assert.Contains("Montant rendu : " + Environment.NewLine + "1 billet(s) de 5 Euro", message);
+                Assert.Contains("Montant total : 1500 Euro", message);
+                Assert.EndsWith("Reste à encaissé : 0 Euro", message);
 
                 Champ(fiche, "EMontant").Text = "5000";
                 int avant = P.Journal().Length;
