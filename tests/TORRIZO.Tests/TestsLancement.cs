@@ -2,21 +2,28 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
 namespace TORRIZO.Tests
 {
     /// <summary>
-    /// Démarrage et arrêt du programme : Quitter et l'option -I.
+    /// Démarrage et arrêt du programme : Quitter, l'option -I et le refus d'une deuxième copie.
     /// </summary>
     public class TestsLancement
     {
         private const string Titre = "Interface de communication Britelor-Cash Infinity  Version 1.11";
 
+        /// <summary>
+        /// Lance le programme comme le README : par le lanceur Mono copié sous le nom TORRIZO, car
+        /// Mono nomme les autres processus d'après leur exécutable.
+        /// </summary>
         private static Process Lancer(string Dossier, string Arguments)
         {
-            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(TMonnayeurTest.Racine(), "src", "bin", "Debug", "net48", "TORRIZO.exe") + "\" " + Arguments);
+            string sortie = Path.Combine(TMonnayeurTest.Racine(), "src", "bin", "Debug", "net48");
+            Process.Start("sh", "-c 'cp \"$(readlink -f \"$(command -v mono)\")\" \"" + sortie + "/TORRIZO\"'").WaitForExit();
+            ProcessStartInfo info = new ProcessStartInfo(Path.Combine(sortie, "TORRIZO"), "\"" + Path.Combine(sortie, "TORRIZO.exe") + "\" " + Arguments);
             info.WorkingDirectory = Dossier;
             info.UseShellExecute = false;
             return Process.Start(info);
@@ -54,7 +61,7 @@ namespace TORRIZO.Tests
         }
 
         [Fact]
-        public void OptionI_DemarreCacheEtActif()
+        public void OptionI_DemarreCacheEtActif_DeuxiemeCopieRefusee()
         {
             string dossier = TEnvironnement.Dossier(TEnvironnement.PortMachine);
             using (TMonnayeurTest monnayeur = new TMonnayeurTest(TEnvironnement.PortMachine))
@@ -64,6 +71,19 @@ namespace TORRIZO.Tests
                 {
                     Assert.True(monnayeur.AttendreLigne("SOAP RegisterEventRequest -> result 0", 1, 30000), monnayeur.Sortie());
                     Assert.True(TEnvironnement.Attendre(() => EtatFenetre().Contains("IsUnMapped"), 5000), EtatFenetre());
+
+                    using (Process deuxieme = Lancer(dossier, ""))
+                    {
+                        try
+                        {
+                            Thread.Sleep(6000);
+                            Assert.Equal(1, monnayeur.Compte("SOAP RegisterEventRequest"));
+                        }
+                        finally
+                        {
+                            if (!deuxieme.HasExited) deuxieme.Kill();
+                        }
+                    }
                 }
                 finally
                 {
