@@ -13,10 +13,9 @@ namespace TORRIZO.Tests
     {
         public static string Demander(string Trame)
         {
-            int Port = TEnvironnement.PortBritelor;
             Task<string> echange = Task.Run(() =>
             {
-                using (TcpClient client = new TcpClient("127.0.0.1", Port))
+                using (TcpClient client = new TcpClient("127.0.0.1", TEnvironnement.PortBritelor))
                 {
                     NetworkStream flux = client.GetStream();
                     byte[] octets = Encoding.ASCII.GetBytes(Trame + "\n");

@@ -17,12 +17,10 @@ namespace TORRIZO.Tests
     /// </summary>
     public static class TEnvironnement
     {
-        // TORRIZO_TEST_DECALAGE décale tous les ports, pour faire tourner deux séries de tests à la fois.
-        private static readonly int Decalage = Routine.Entier(Environment.GetEnvironmentVariable("TORRIZO_TEST_DECALAGE"));
-        public static readonly int PortMachine = 18080 + Decalage;
-        public static readonly int PortMachineAbsente = 18099 + Decalage;
-        public static readonly int PortEvenement = 15561 + Decalage;
-        public static readonly int PortBritelor = 16212 + Decalage;
+        public const int PortMachine = 18080;
+        public const int PortMachineAbsente = 18099;
+        public const int PortEvenement = 15561;
+        public const int PortBritelor = 16212;
 
         public static string Dossier(int PortSoap, string Complement = "<MODE_HTTPS>False</MODE_HTTPS>")
         {
