@@ -222,7 +222,6 @@ namespace TORRIZO
                             FFichePrincipale.Log("Réponse de l'appareil CASH." + Environment.NewLine +
                                 "Code N° " + FFichePrincipale.Glory.Reponse.Resultat.ToString() + " Message : " + FFichePrincipale.Glory.Reponse.Message + Environment.NewLine +
                                 "Code Status N° " + FFichePrincipale.Glory.Reponse.StatusCode.ToString() + " Message : " + FFichePrincipale.Glory.Reponse.StatusMessage + Environment.NewLine);
-                            FFichePrincipale.Log("Collect 'Cash Details' : " + FFichePrincipale.Glory.StrCalculTiroir(FFichePrincipale.Glory.Reponse.Tiroir[0]) + Environment.NewLine);
                         }
                         else
                         {

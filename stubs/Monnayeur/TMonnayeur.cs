@@ -1,7 +1,7 @@
 // Remplaçant (stand-in) du monnayeur pour faire tourner et tester TORRIZO sans l'appareil :
 // la comptabilité de la machine (comptes par dénomination, dépôt ouvert, paiement, rendu,
 // remplissage, collecte, inventaire, état). Tout est calculé à partir de l'état ; aucune réponse
-// toute faite. Voir shared/DEVICE.md ; les codes sont ceux de src/TGlory.cs.
+// toute faite. Voir le README, section « Le monnayeur de remplacement » ; les codes sont ceux de src/TGlory.cs.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

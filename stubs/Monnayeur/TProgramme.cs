@@ -1,6 +1,6 @@
 // Remplaçant (stand-in) du monnayeur (billets devid 1, pièces devid 2) pour faire tourner et
 // tester TORRIZO sans l'appareil : point d'entrée, arguments, lignes de l'entrée standard et
-// journal sur la sortie standard. Voir shared/DEVICE.md.
+// journal sur la sortie standard. Voir le README, section « Le monnayeur de remplacement ».
 using System;
 using System.IO;
 using System.Text;

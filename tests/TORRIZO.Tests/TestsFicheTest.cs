@@ -173,18 +173,15 @@ namespace TORRIZO.Tests
         }
 
         [Fact]
-        public void Collect_CstExitVerification_JournalMontreLeCollecteEtInventaireLeVide()
+        public void Collect_CstExitVerification_InventaireMontreLeCollecteEtLeVide()
         {
             P.Deposer("500 2");
             FicheTest test = new FicheTest(P.Fiche);
             test.Show();
             try
             {
-                int cinq = Comptes()[500];
                 string dansLaMachine = Inventaire(test).txtIBilletValue7.Text;
-                string journal = Cliquer(test, "BCollectCST")[0];
-                Assert.Contains("Collect 'Cash Details' : " + Environment.NewLine, journal);
-                Assert.Contains(Environment.NewLine + cinq + " billet(s) de 5 Euro", journal);
+                Cliquer(test, "BCollectCST");
                 FicheInventaire f = Inventaire(test);
                 // Rangés dans la cassette : plus payables, toujours dans la machine.
                 Assert.Equal("0", f.txtDBilletValue7.Text);
@@ -192,12 +189,10 @@ namespace TORRIZO.Tests
                 Assert.Equal(dansLaMachine, f.txtIBilletValue7.Text);
 
                 P.Deposer("2000 1");
-                journal = Cliquer(test, "BCollectExit")[0];
-                Assert.Contains("Collect 'Cash Details' : " + Environment.NewLine + "1 billet(s) de 20 Euro", journal);
+                Cliquer(test, "BCollectExit");
                 Assert.Equal("0", Inventaire(test).txtDBilletValue5.Text);
 
-                journal = Cliquer(test, "button3")[0];
-                Assert.Contains(Environment.NewLine + dansLaMachine + " billet(s) de 5 Euro", journal);
+                Cliquer(test, "button3");
                 f = Inventaire(test);
                 foreach (TextBox valeur in TProgramme.Tous<TextBox>(f).Where(t => t.Name.Contains("Value")))
                     Assert.True(valeur.Text == "0", valeur.Name + " = " + valeur.Text);
