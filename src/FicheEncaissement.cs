@@ -36,6 +36,7 @@ namespace TORRIZO
         // them back.
         BCancel.Enabled = true;       // On autorise le bouton annuler
         BPaiement.Enabled = false;    // On interdit le bouton payment
+        BFermer.Enabled = false;      // Interdit le fermer fiche pendant la boucle de paiement
         // TLibrairie.TraitementEnCours is shared state where zero means no machine operation is
         // pending. Any other value only logs a refusal.
         if ( TLibrairie.TraitementEnCours == 0 )      // Vérifie que la demande précédente est aboutie
@@ -103,11 +104,13 @@ namespace TORRIZO
         // place outside the catch that re-enables Paiement.
         BCancel.Enabled = false;            // On refuse le bouton annuler
         BPaiement.Enabled = true;           // On accepte le bouton paiement
+        BFermer.Enabled = true;             // Permet de nouveau le fermer fiche
       }
       catch ( Exception e1 )          // Traitement d'une exception
       {
         BCancel.Enabled = false;          // On refuse le bouton annuler
         BPaiement.Enabled = true;         // On accepte le bouton paiement
+        BFermer.Enabled = true;           // Permet de nouveau le fermer fiche
         // Log      
         FFichePrincipale.Log( "Une exception est survenue lors de la demande de status -> " + e1.Message + Environment.NewLine );
       }

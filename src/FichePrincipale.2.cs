@@ -557,6 +557,7 @@ namespace TORRIZO
                     {
                         if (!ConnexionPermanente) Closed = true;
                         FFichePrincipale.Log(NomObjet + ":EXCEPTION SUR FONCTION [TTCPServeur.ConnexionThreadExecute] -> " + E.Message + Environment.NewLine);
+                        continue; // rien de lu : intRes est celui de la lecture précédente
                     }
 
                     if (intRes == 0)

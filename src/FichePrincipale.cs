@@ -75,6 +75,7 @@ namespace TORRIZO
                     {
                         MessageBox.Show("Le programme ne peut être lancé 2 fois!");
                         this.Close();
+                        return;
                     }
                 }
             }
@@ -344,13 +345,17 @@ namespace TORRIZO
         {
             if (this.Actif)
             {
-                // Stops the machine link and servers before ending the message loop.
+                // Stops the machine link and servers before ending the message loop; answering No
+                // to forcing leaves the module active and the close is cancelled below.
                 DesactiverModule();
-                Application.ExitThread();
-                Application.Exit();
+                if (!Actif)
+                {
+                    Application.ExitThread();
+                    Application.Exit();
+                }
             }
             if (Actif)
-                e.Cancel = false;
+                e.Cancel = true;
         }
 
         private void MenuGetStatus_Click(object sender, EventArgs e)
@@ -409,8 +414,10 @@ namespace TORRIZO
         private void MenuTest_Click(object sender, EventArgs e)
         {
             // Only enabled while the module is active.
-            FicheTest Test = new FicheTest(this);
-            Test.ShowDialog();
+            using (FicheTest Test = new FicheTest(this))
+            {
+                Test.ShowDialog();
+            }
         }
 
         private void FichePrincipale_Resize(object sender, EventArgs e)

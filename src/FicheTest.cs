@@ -34,8 +34,10 @@ namespace TORRIZO
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
-            FicheEncaissement lFiche = new FicheEncaissement(FFichePrincipale);
-            lFiche.ShowDialog();
+            using (FicheEncaissement lFiche = new FicheEncaissement(FFichePrincipale))
+            {
+                lFiche.ShowDialog();
+            }
         }
 
         /// <summary>

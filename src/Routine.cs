@@ -152,9 +152,9 @@ namespace TORRIZO
         // FONCTION POUR TROUVER LA LONGUEUR DU TEXTE (POUR EXPLOITATION LATERALE) 
         public static int TailleTexteEnPixel(string Chaine, Font Police) 
         {
-            // A 1x1 bitmap gives a Graphics to measure with; the using block disposes the
-            // Graphics, not the bitmap.
-            using (Graphics Graphique = Graphics.FromImage(new Bitmap(1, 1)))
+            // A 1x1 bitmap gives a Graphics to measure with; both are disposed.
+            using (Bitmap Surface = new Bitmap(1, 1))
+            using (Graphics Graphique = Graphics.FromImage(Surface))
             {
                 SizeF Longueur;
                 Longueur = Graphique.MeasureString(Chaine, Police);
@@ -166,7 +166,8 @@ namespace TORRIZO
         // FONCTION POUR TROUVER LA HAUTEUR DU TEXTE (POUR EXPLOITATION VERTICAL)
         public static int HauteurTexteEnPixel(string Chaine, Font Police) 
         {
-            using (Graphics Graphique = Graphics.FromImage(new Bitmap(1, 1)))
+            using (Bitmap Surface = new Bitmap(1, 1))
+            using (Graphics Graphique = Graphics.FromImage(Surface))
             {
                 SizeF Longueur;
                 Longueur = Graphique.MeasureString(Chaine, Police);

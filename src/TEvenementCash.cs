@@ -454,7 +454,7 @@ using System.Xml;
                                 XmlNode urlerrornode = eventErrornode.NextSibling;
 
                                 string errornumber = Routine.Entier32(Routine.NodeText(eventErrornode)).ToString("X");
-                                for (int lind = 1; lind <= 4 - errornumber.Length; lind++)
+                                for (int lind = errornumber.Length; lind < 4; lind++)
                                 {
                                     errornumber = "0" + errornumber;
                                 }

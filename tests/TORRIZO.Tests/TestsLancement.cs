@@ -44,7 +44,7 @@ namespace TORRIZO.Tests
         }
 
         [Fact]
-        public void Quitter_DesactiveLeModuleEtFermeLaFenetre()
+        public void Quitter_SansForcerResteActif_SinonDesactiveLeModuleEtFermeLaFenetre()
         {
             TEnvironnement.Dossier(TEnvironnement.PortMachine);
             using (TMonnayeurTest monnayeur = new TMonnayeurTest(TEnvironnement.PortMachine))
@@ -53,6 +53,20 @@ namespace TORRIZO.Tests
                 fiche.Show();
                 Assert.True(TEnvironnement.Attendre(() => fiche.Actif));
                 ContextMenuStrip menu = (ContextMenuStrip)typeof(FichePrincipale).GetField("MenuNotify", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fiche);
+
+                // Un traitement en cours et la désactivation non forcée : le programme reste ouvert et actif.
+                TLibrairie.TraitementEnCours = 1;
+                try
+                {
+                    Assert.Single(TEnvironnement.AvecDialogues(() => menu.Items[2].PerformClick(), f => { }));
+                }
+                finally
+                {
+                    TLibrairie.TraitementEnCours = 0;
+                }
+                Assert.False(fiche.IsDisposed);
+                Assert.True(fiche.Actif);
+
                 menu.Items[2].PerformClick();
                 Assert.True(fiche.IsDisposed);
                 Assert.False(fiche.Actif);
