@@ -271,7 +271,7 @@ namespace TORRIZO
                 switch (Routine.Entier(split[0]))
                 {
                     case __DEMANDE_TEST_CONNEXION:
-                        ReponseTCP = FormateReponse(__REPONSETCP_SERVEUR_TCP_PRET, 0, false, 1001, "LE SERVEUR EST PRET", 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
+                        ReponseTCP = FormateReponse(__REPONSETCP_SERVEUR_TCP_PRET, 0, false, TGlory.__RESULT_SERVEUR_TCP_PRET, "LE SERVEUR EST PRET", 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
                         Repondre(Client.ClientStream, ReponseTCP);
                         break;
                     case __DEMANDE_GETSTATUS:
@@ -356,14 +356,14 @@ namespace TORRIZO
                         DemandeDisableDenomination(Client.ClientStream, split);
                         break;
                     default:
-                        ReponseTCP = FormateReponse(__REPONSETCP_MESSAGE_INCONNU, 0, true, 1010, "COMMANDE INCONNUE", 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
+                        ReponseTCP = FormateReponse(__REPONSETCP_MESSAGE_INCONNU, 0, true, TGlory.__RESULT_MESSAGE_INCONNU, "COMMANDE INCONNUE", 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
                         Repondre(Client.ClientStream, ReponseTCP);
                         break;
                 }
             }
             catch (Exception ex)
             {
-                ReponseTCP = FormateReponse(__REPONSETCP_EXCEPTION, 0, true, 1009, "EXCEPTION SUR FONCTION [TServeurBritelor.TraitementTrame] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
+                ReponseTCP = FormateReponse(__REPONSETCP_EXCEPTION, 0, true, TGlory.__RESULT_EXCEPTION_INTERFACE, "EXCEPTION SUR FONCTION [TServeurBritelor.TraitementTrame] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
                 Repondre(Client.ClientStream, ReponseTCP);
             }
         }
@@ -534,45 +534,45 @@ namespace TORRIZO
         private void DemandeEtatInterface(NetworkStream ClientStream)
         {
             string Reponse;
-            string Code;
+            string TrameTiroir;
 
             try
             {
                 if (TLibrairie.TraitementEnCours > 0)
                 {
-                    Reponse = FormateReponse(__REPONSETCP_TRAITEMENT_EN_COURS, TLibrairie.TypeTraitementEnCours, false, 1004, "TRAITEMENT EN COURS", 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
+                    Reponse = FormateReponse(__REPONSETCP_TRAITEMENT_EN_COURS, TLibrairie.TypeTraitementEnCours, false, TGlory.__RESULT_TRAITEMENT_EN_COURS, "TRAITEMENT EN COURS", 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
                     Repondre(ClientStream, Reponse);
                     return;
                 }
 
                 if (TLibrairie.TypeTraitementEnCours == -1)
                 {
-                    Reponse = FormateReponse(__REPONSETCP_AUCUN_TRAITEMENT_EN_COURS, 0, false, 1007, "AUCUN TRAITEMENT EN COURS", 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
+                    Reponse = FormateReponse(__REPONSETCP_AUCUN_TRAITEMENT_EN_COURS, 0, false, TGlory.__RESULT_AUCUN_TRAITEMENT_EN_COURS, "AUCUN TRAITEMENT EN COURS", 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
                     Repondre(ClientStream, Reponse);
                     return;
                 }
 
-                Code = "";
+                TrameTiroir = "";
 
-                Code = TLibrairie.FormateTrameTiroir(FFichePrincipale.Glory.Reponse.Tiroir);
+                TrameTiroir = TLibrairie.FormateTrameTiroir(FFichePrincipale.Glory.Reponse.Tiroir);
 
                 if (FFichePrincipale.Glory.Reponse.Erreur)
                 {
-                    Reponse = FormateReponse(__REPONSETCP_TRAITEMENT_TERMINE_SUR_ERREUR, TLibrairie.TypeTraitementEnCours, FFichePrincipale.Glory.Reponse.Erreur, FFichePrincipale.Glory.Reponse.Resultat, FFichePrincipale.Glory.Reponse.Message, FFichePrincipale.Glory.Reponse.StatusCode, FFichePrincipale.Glory.Reponse.StatusMessage, FFichePrincipale.Glory.Reponse.RBWCode, FFichePrincipale.Glory.Reponse.RBWID, FFichePrincipale.Glory.Reponse.RBWMessage, FFichePrincipale.Glory.Reponse.RCWCode, FFichePrincipale.Glory.Reponse.RCWID, FFichePrincipale.Glory.Reponse.RCWMessage, FFichePrincipale.Glory.Reponse.Info1, FFichePrincipale.Glory.Reponse.Info2, Code);
+                    Reponse = FormateReponse(__REPONSETCP_TRAITEMENT_TERMINE_SUR_ERREUR, TLibrairie.TypeTraitementEnCours, FFichePrincipale.Glory.Reponse.Erreur, FFichePrincipale.Glory.Reponse.Resultat, FFichePrincipale.Glory.Reponse.Message, FFichePrincipale.Glory.Reponse.StatusCode, FFichePrincipale.Glory.Reponse.StatusMessage, FFichePrincipale.Glory.Reponse.RBWCode, FFichePrincipale.Glory.Reponse.RBWID, FFichePrincipale.Glory.Reponse.RBWMessage, FFichePrincipale.Glory.Reponse.RCWCode, FFichePrincipale.Glory.Reponse.RCWID, FFichePrincipale.Glory.Reponse.RCWMessage, FFichePrincipale.Glory.Reponse.Info1, FFichePrincipale.Glory.Reponse.Info2, TrameTiroir);
                     Repondre(ClientStream, Reponse);
                     TLibrairie.TypeTraitementEnCours = -1;
 
                 }
                 else
                 {
-                    Reponse = FormateReponse(__REPONSETCP_TRAITEMENT_TERMINE_OK, TLibrairie.TypeTraitementEnCours, false, FFichePrincipale.Glory.Reponse.Resultat, FFichePrincipale.Glory.Reponse.Message, FFichePrincipale.Glory.Reponse.StatusCode, FFichePrincipale.Glory.Reponse.StatusMessage, FFichePrincipale.Glory.Reponse.RBWCode, FFichePrincipale.Glory.Reponse.RBWID, FFichePrincipale.Glory.Reponse.RBWMessage, FFichePrincipale.Glory.Reponse.RCWCode, FFichePrincipale.Glory.Reponse.RCWID, FFichePrincipale.Glory.Reponse.RCWMessage, FFichePrincipale.Glory.Reponse.Info1, FFichePrincipale.Glory.Reponse.Info2, Code);
+                    Reponse = FormateReponse(__REPONSETCP_TRAITEMENT_TERMINE_OK, TLibrairie.TypeTraitementEnCours, false, FFichePrincipale.Glory.Reponse.Resultat, FFichePrincipale.Glory.Reponse.Message, FFichePrincipale.Glory.Reponse.StatusCode, FFichePrincipale.Glory.Reponse.StatusMessage, FFichePrincipale.Glory.Reponse.RBWCode, FFichePrincipale.Glory.Reponse.RBWID, FFichePrincipale.Glory.Reponse.RBWMessage, FFichePrincipale.Glory.Reponse.RCWCode, FFichePrincipale.Glory.Reponse.RCWID, FFichePrincipale.Glory.Reponse.RCWMessage, FFichePrincipale.Glory.Reponse.Info1, FFichePrincipale.Glory.Reponse.Info2, TrameTiroir);
                     Repondre(ClientStream, Reponse);
                     TLibrairie.TypeTraitementEnCours = -1;
                 }
             }
             catch (Exception ex)
             {
-                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, 1009, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeEtatInterface] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
+                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, TGlory.__RESULT_EXCEPTION_INTERFACE, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeEtatInterface] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
                 Repondre(ClientStream, Reponse);
             }
         }
@@ -614,7 +614,7 @@ namespace TORRIZO
             }
             catch (Exception ex)
             {
-                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, 1009, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeStatus] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
+                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, TGlory.__RESULT_EXCEPTION_INTERFACE, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeStatus] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
                 Repondre(ClientStream, Reponse);
             }
         }
@@ -656,7 +656,7 @@ namespace TORRIZO
             }
             catch (Exception ex)
             {
-                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, 1009, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeInventaire] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
+                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, TGlory.__RESULT_EXCEPTION_INTERFACE, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeInventaire] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
                 Repondre(ClientStream, Reponse);
             }
         }
@@ -696,7 +696,7 @@ namespace TORRIZO
             }
             catch (Exception ex)
             {
-                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, 1009, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeEncaissement] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
+                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, TGlory.__RESULT_EXCEPTION_INTERFACE, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeEncaissement] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
                 Repondre(ClientStream, Reponse);
             }
         }
@@ -732,7 +732,7 @@ namespace TORRIZO
             }
             catch (Exception ex)
             {
-                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, 1009, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeAnnuleEncaissement] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
+                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, TGlory.__RESULT_EXCEPTION_INTERFACE, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeAnnuleEncaissement] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
                 Repondre(ClientStream, Reponse);
             }
         }
@@ -773,7 +773,7 @@ namespace TORRIZO
             }
             catch (Exception ex)
             {
-                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, 1009, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeCollect] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
+                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, TGlory.__RESULT_EXCEPTION_INTERFACE, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeCollect] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
                 Repondre(ClientStream, Reponse);
             }
 
@@ -810,7 +810,7 @@ namespace TORRIZO
             }
             catch (Exception ex)
             {
-                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, 1009, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeCommencerRemplissageEntrance] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
+                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, TGlory.__RESULT_EXCEPTION_INTERFACE, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeCommencerRemplissageEntrance] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
                 Repondre(ClientStream, Reponse);
             }
         }
@@ -841,7 +841,7 @@ namespace TORRIZO
             }
             catch (Exception ex)
             {
-                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, 1009, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeArreterRemplissageEntrance] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
+                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, TGlory.__RESULT_EXCEPTION_INTERFACE, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeArreterRemplissageEntrance] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
                 Repondre(ClientStream, Reponse);
 
             }
@@ -874,7 +874,7 @@ namespace TORRIZO
             }
             catch (Exception ex)
             {
-                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, 1009, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeAnnulerRemplissageEntrance] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
+                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, TGlory.__RESULT_EXCEPTION_INTERFACE, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeAnnulerRemplissageEntrance] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
                 Repondre(ClientStream, Reponse);
             }
 
@@ -909,7 +909,7 @@ namespace TORRIZO
             }
             catch (Exception ex)
             {
-                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, 1009, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeReset] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
+                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, TGlory.__RESULT_EXCEPTION_INTERFACE, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeReset] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
                 Repondre(ClientStream, Reponse);
             }
 
@@ -937,7 +937,7 @@ namespace TORRIZO
             }
             catch (Exception ex)
             {
-                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, 1009, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeDemarrerEvenement] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
+                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, TGlory.__RESULT_EXCEPTION_INTERFACE, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeDemarrerEvenement] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
                 Repondre(ClientStream, Reponse);
             }
         }
@@ -960,7 +960,7 @@ namespace TORRIZO
             }
             catch (Exception ex)
             {
-                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, 1009, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeArreterEvenement] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
+                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, TGlory.__RESULT_EXCEPTION_INTERFACE, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeArreterEvenement] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
                 Repondre(ClientStream, Reponse);
             }
         }
@@ -1001,7 +1001,7 @@ namespace TORRIZO
             }
             catch (Exception ex)
             {
-                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, 1009, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeLockUnit] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
+                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, TGlory.__RESULT_EXCEPTION_INTERFACE, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeLockUnit] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
                 Repondre(ClientStream, Reponse);
             }
         }
@@ -1045,7 +1045,7 @@ namespace TORRIZO
             }
             catch (Exception ex)
             {
-                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, 1009, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeUnLockUnit] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
+                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, TGlory.__RESULT_EXCEPTION_INTERFACE, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeUnLockUnit] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
                 Repondre(ClientStream, Reponse);
             }
         }
@@ -1089,7 +1089,7 @@ namespace TORRIZO
             }
             catch (Exception ex)
             {
-                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, 1009, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeCounterClear] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
+                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, TGlory.__RESULT_EXCEPTION_INTERFACE, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeCounterClear] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
                 Repondre(ClientStream, Reponse);
             }
 
@@ -1134,7 +1134,7 @@ namespace TORRIZO
             }
             catch (Exception ex)
             {
-                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, 1009, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeOpenExitCover] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
+                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, TGlory.__RESULT_EXCEPTION_INTERFACE, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeOpenExitCover] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
                 Repondre(ClientStream, Reponse);
             }
         }
@@ -1178,7 +1178,7 @@ namespace TORRIZO
             }
             catch (Exception ex)
             {
-                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, 1009, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeCloseExitCover] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
+                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, TGlory.__RESULT_EXCEPTION_INTERFACE, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeCloseExitCover] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
                 Repondre(ClientStream, Reponse);
             }
         }
@@ -1210,7 +1210,7 @@ namespace TORRIZO
             }
             catch (Exception ex)
             {
-                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, 1009, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeReturnCash] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
+                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, TGlory.__RESULT_EXCEPTION_INTERFACE, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeReturnCash] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
                 Repondre(ClientStream, Reponse);
             }
         }
@@ -1241,7 +1241,7 @@ namespace TORRIZO
             }
             catch (Exception ex)
             {
-                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, 1009, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandePowerControl] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
+                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, TGlory.__RESULT_EXCEPTION_INTERFACE, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandePowerControl] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
                 Repondre(ClientStream, Reponse);
             }
         }
@@ -1282,7 +1282,7 @@ namespace TORRIZO
             }
             catch (Exception ex)
             {
-                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, 1009, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeCommencerRemplissageCassette] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
+                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, TGlory.__RESULT_EXCEPTION_INTERFACE, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeCommencerRemplissageCassette] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
                 Repondre(ClientStream, Reponse);
             }
         }
@@ -1313,7 +1313,7 @@ namespace TORRIZO
             }
             catch (Exception ex)
             {
-                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, 1009, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeArreterRemplissageCassette] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
+                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, TGlory.__RESULT_EXCEPTION_INTERFACE, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeArreterRemplissageCassette] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
                 Repondre(ClientStream, Reponse);
 
             }
@@ -1353,7 +1353,7 @@ namespace TORRIZO
             }
             catch (Exception ex)
             {
-                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, 1009, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeCommencerCashIn] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
+                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, TGlory.__RESULT_EXCEPTION_INTERFACE, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeCommencerCashIn] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
                 Repondre(ClientStream, Reponse);
             }
         }
@@ -1386,7 +1386,7 @@ namespace TORRIZO
             }
             catch (Exception ex)
             {
-                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, 1009, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeArreterCashIn] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
+                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, TGlory.__RESULT_EXCEPTION_INTERFACE, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeArreterCashIn] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
                 Repondre(ClientStream, Reponse);
             }
         }
@@ -1418,7 +1418,7 @@ namespace TORRIZO
             }
             catch (Exception ex)
             {
-                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, 1009, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeAnnulerCashIn] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
+                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, TGlory.__RESULT_EXCEPTION_INTERFACE, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeAnnulerCashIn] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
                 Repondre(ClientStream, Reponse);
             }
         }
@@ -1457,7 +1457,7 @@ namespace TORRIZO
             }
             catch (Exception ex)
             {
-                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, 1009, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeCashOut] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
+                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, TGlory.__RESULT_EXCEPTION_INTERFACE, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeCashOut] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
                 Repondre(ClientStream, Reponse);
             }
         }
@@ -1500,7 +1500,7 @@ namespace TORRIZO
             }
             catch (Exception ex)
             {
-                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, 1009, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeEnableDenomination] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
+                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, TGlory.__RESULT_EXCEPTION_INTERFACE, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeEnableDenomination] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
                 Repondre(ClientStream, Reponse);
             }
         }
@@ -1543,7 +1543,7 @@ namespace TORRIZO
             }
             catch (Exception ex)
             {
-                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, 1009, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeDisableDenomination] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
+                Reponse = FormateReponse(__REPONSETCP_EXCEPTION, TLibrairie.TypeTraitementEnCours, true, TGlory.__RESULT_EXCEPTION_INTERFACE, "EXCEPTION SUR FONCTION [TServeurBritelor.DemandeDisableDenomination] -> " + ex.Message, 0, "", 0, 0, "", 0, 0, "", "0", "0", "");
                 Repondre(ClientStream, Reponse);
             }
         }
