@@ -148,9 +148,9 @@ using System.Xml;
 
                             for (int i = 0; i < numberOfBytesRead; i++)
                             {
-                                byte laBbyte = bytes[i];
+                                byte octet = bytes[i];
                                 // on ne retient pas le caractère nul 
-                                if (laBbyte == 0)
+                                if (octet == 0)
                                 {
                                     // on traite le dernier message reçu
                                     if (octets.Count > 0)
@@ -159,11 +159,11 @@ using System.Xml;
 
                                         if (TLibrairie.TraceXML) FFichePrincipale.Log("Contenu de la trame à traiter " + System.Environment.NewLine + message + System.Environment.NewLine);
 
-                                        TParametreDelegate statuscash = new TParametreDelegate();
-                                        statuscash.Message = message;
-                                        statuscash.ClientStream = clientStream;
+                                        TParametreDelegate Parametre = new TParametreDelegate();
+                                        Parametre.Message = message;
+                                        Parametre.ClientStream = clientStream;
 
-                                        AnalyseCommandeRecu(statuscash);
+                                        AnalyseCommandeRecu(Parametre);
 
                                         octets.Clear();
                                     }
@@ -172,7 +172,7 @@ using System.Xml;
                                 else
                                 {
                                     // on ajoute l'octet en cours à la fin du message.
-                                    octets.Add(laBbyte);
+                                    octets.Add(octet);
                                 }
                             }
 
@@ -229,12 +229,12 @@ using System.Xml;
             }
 
             // appareil RBW
-            if (DeviceID == 1)
+            if (DeviceID == TGlory.__DEVID_RBW100)
             {
                 if (FFichePrincipale.Glory.ResultatEvenement.CodeEvenement == __EVENEMENT_STATUS_REPONSE)
                 {
                     FFichePrincipale.Glory.ResultatEvenement.RBWCode = StatusID;
-                    FFichePrincipale.Glory.ResultatEvenement.RBWID = 1;
+                    FFichePrincipale.Glory.ResultatEvenement.RBWID = TGlory.__DEVID_RBW100;
                     FFichePrincipale.Glory.ResultatEvenement.RBWMessage = Message;
                 }
                 else
@@ -256,7 +256,7 @@ using System.Xml;
                 if (FFichePrincipale.Glory.ResultatEvenement.CodeEvenement == __EVENEMENT_STATUS_REPONSE)
                 {
                     FFichePrincipale.Glory.ResultatEvenement.RCWCode = StatusID;
-                    FFichePrincipale.Glory.ResultatEvenement.RCWID = 2;
+                    FFichePrincipale.Glory.ResultatEvenement.RCWID = TGlory.__DEVID_RCW100;
                     FFichePrincipale.Glory.ResultatEvenement.RCWMessage = Message;
                 }
                 else
@@ -290,14 +290,14 @@ using System.Xml;
 
             string message = Client.Message;
 
-            string laBouillie = "";
+            string messageSansNamespace = "";
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
 
             // on supprime les namespace
-            laBouillie = message.Replace("n:", "");
+            messageSansNamespace = message.Replace("n:", "");
 
-            doc.LoadXml(laBouillie);
+            doc.LoadXml(messageSansNamespace);
 
             XmlNodeList nodes = doc.SelectNodes("/BbxEventRequest/*");
 
@@ -307,7 +307,7 @@ using System.Xml;
                 {
                     if ((TLibrairie.TraceXML == true) && (!((node.Name == "HeartBeatEvent") && (TLibrairie.NotTraceHeartBeat == true))))
                     {
-                        FFichePrincipale.Log("Analyse de la feuille XML " + System.Environment.NewLine + laBouillie + System.Environment.NewLine);
+                        FFichePrincipale.Log("Analyse de la feuille XML " + System.Environment.NewLine + messageSansNamespace + System.Environment.NewLine);
 
                     }
                     break;
@@ -316,8 +316,7 @@ using System.Xml;
 
             foreach (XmlNode node in nodes)
             {
-                string nodename = node.Name;
-                switch (nodename)
+                switch (node.Name)
                 {
                     //--- récupération de l'état du cashier.
                     case "StatusChangeEvent":
@@ -332,10 +331,8 @@ using System.Xml;
 
                         string user = Routine.NodeText(usernode);
                         FFichePrincipale.Glory.ResultatEvenement.AppareilCode = Routine.Entier32(Routine.NodeText(statusnode));
-                        string amount = Routine.NodeText(amountnode);
-                        FFichePrincipale.Glory.ResultatEvenement.Info = amount;
-                        string error = Routine.NodeText(errornode);
-                        FFichePrincipale.Glory.ResultatEvenement.ErreurCode = error;
+                        FFichePrincipale.Glory.ResultatEvenement.Info = Routine.NodeText(amountnode);
+                        FFichePrincipale.Glory.ResultatEvenement.ErreurCode = Routine.NodeText(errornode);
                         FFichePrincipale.Glory.ResultatEvenement.AppareilCode = Routine.Entier32(Routine.NodeText(statusnode));
                         FFichePrincipale.Glory.ResultatEvenement.AppareilMessage = FFichePrincipale.Glory.GetStatusString(Routine.Entier32(Routine.NodeText(statusnode)));
                         FFichePrincipale.SetInstruction(FFichePrincipale.Glory.ResultatEvenement.AppareilMessage);
@@ -349,8 +346,7 @@ using System.Xml;
                         string user2 = Routine.NodeAttributes(node, "user");
 
                         XmlNode eventnode = node.FirstChild;
-                        string eventname = eventnode.Name;
-                        switch (eventname)
+                        switch (eventnode.Name)
                         {  //--- événement removed.
                             case "eventWaitForRemoving":
                                 XmlNode eventWaitForRemovingnode = eventnode.FirstChild;
@@ -489,33 +485,33 @@ using System.Xml;
                                 break;
 
                             case "eventWaitForOpening":
-                                XmlNode szNodes = eventnode.FirstChild;
-                                string szDevices = GetDoorIDString(Routine.NodeText(szNodes));
-                                int iState3 = Routine.Entier(Routine.NodeText(szNodes));
-                                AffecteEvenement(__STATUS_EVENEMENT_WAIT_FOR_OPENING, Routine.Entier(devid), iState3, "WaitForOpening " + szDevices);
-                                FFichePrincipale.SetStatus(Routine.Entier(devid), "WaitForOpening " + szDevices);
+                                XmlNode eventWaitForOpeningnode = eventnode.FirstChild;
+                                string porteWaitForOpening = GetDoorIDString(Routine.NodeText(eventWaitForOpeningnode));
+                                int nporteWaitForOpening = Routine.Entier(Routine.NodeText(eventWaitForOpeningnode));
+                                AffecteEvenement(__STATUS_EVENEMENT_WAIT_FOR_OPENING, Routine.Entier(devid), nporteWaitForOpening, "WaitForOpening " + porteWaitForOpening);
+                                FFichePrincipale.SetStatus(Routine.Entier(devid), "WaitForOpening " + porteWaitForOpening);
                                 break;
                             case "eventOpened":
 
-                                XmlNode szNodects = eventnode.FirstChild;
-                                string szDevicects = GetDoorIDString(Routine.NodeText(szNodects));
-                                int iState3cts = Routine.Entier(Routine.NodeText(szNodects));
-                                AffecteEvenement(__STATUS_EVENEMENT_OPENED, Routine.Entier(devid), iState3cts, "Opened " + szDevicects);
-                                FFichePrincipale.SetStatus(Routine.Entier(devid), "Opened " + szDevicects);
+                                XmlNode eventOpenednode = eventnode.FirstChild;
+                                string porteOpened = GetDoorIDString(Routine.NodeText(eventOpenednode));
+                                int nporteOpened = Routine.Entier(Routine.NodeText(eventOpenednode));
+                                AffecteEvenement(__STATUS_EVENEMENT_OPENED, Routine.Entier(devid), nporteOpened, "Opened " + porteOpened);
+                                FFichePrincipale.SetStatus(Routine.Entier(devid), "Opened " + porteOpened);
                                 break;
                             case "eventClosed":
-                                XmlNode szNodect = eventnode.FirstChild;
-                                string szDevicect = GetDoorIDString(Routine.NodeText(szNodect));
-                                int iState3ct = Routine.Entier(Routine.NodeText(szNodect));
-                                AffecteEvenement(__STATUS_EVENEMENT_CLOSED, Routine.Entier(devid), iState3ct, "Closed " + szDevicect);
-                                FFichePrincipale.SetStatus(Routine.Entier(devid), "Closed " + szDevicect);
+                                XmlNode eventClosednode = eventnode.FirstChild;
+                                string porteClosed = GetDoorIDString(Routine.NodeText(eventClosednode));
+                                int nporteClosed = Routine.Entier(Routine.NodeText(eventClosednode));
+                                AffecteEvenement(__STATUS_EVENEMENT_CLOSED, Routine.Entier(devid), nporteClosed, "Closed " + porteClosed);
+                                FFichePrincipale.SetStatus(Routine.Entier(devid), "Closed " + porteClosed);
                                 break;
                             case "eventLocked":
-                                XmlNode szNodelc = eventnode.FirstChild;
-                                string szDevicelc = GetDoorIDString(Routine.NodeText(szNodelc));
-                                int iState3lc = Routine.Entier(Routine.NodeText(szNodelc));
-                                AffecteEvenement(__STATUS_EVENEMENT_LOCKED, Routine.Entier(devid), iState3lc, "Locked " + szDevicelc);
-                                FFichePrincipale.SetStatus(Routine.Entier(devid), "Locked " + szDevicelc);
+                                XmlNode eventLockednode = eventnode.FirstChild;
+                                string porteLocked = GetDoorIDString(Routine.NodeText(eventLockednode));
+                                int nporteLocked = Routine.Entier(Routine.NodeText(eventLockednode));
+                                AffecteEvenement(__STATUS_EVENEMENT_LOCKED, Routine.Entier(devid), nporteLocked, "Locked " + porteLocked);
+                                FFichePrincipale.SetStatus(Routine.Entier(devid), "Locked " + porteLocked);
                                 break;
 
                             case "eventWaitForInsertion":
@@ -629,14 +625,14 @@ using System.Xml;
             {
                 FFichePrincipale.Log(
                     
-                    Routine.JustifieD("EVENEMENT RECU", __STATUS_EVENEMENT_EXACT_COLLECTION_CONTAINER) + ":" + System.Environment.NewLine,
-                    Routine.JustifieD("TRAITEMENT EN COURS", __STATUS_EVENEMENT_EXACT_COLLECTION_CONTAINER) + ":" + StrTraitementEnCours(FFichePrincipale.Glory.ResultatEvenement.TypeTraitementEnCours) + System.Environment.NewLine,
-                    Routine.JustifieD("EVENEMENT", __STATUS_EVENEMENT_EXACT_COLLECTION_CONTAINER) + ":" + StrEvenement(FFichePrincipale.Glory.ResultatEvenement.CodeEvenement) + System.Environment.NewLine,
-                    Routine.JustifieD("MESSAGE APPAREIL", __STATUS_EVENEMENT_EXACT_COLLECTION_CONTAINER) + ":" + FFichePrincipale.Glory.ResultatEvenement.AppareilMessage + System.Environment.NewLine,
-                    Routine.JustifieD("MESSAGE RBW", __STATUS_EVENEMENT_EXACT_COLLECTION_CONTAINER) + ":" + FFichePrincipale.Glory.ResultatEvenement.RBWMessage + System.Environment.NewLine,
-                    Routine.JustifieD("MESSAGE RCW", __STATUS_EVENEMENT_EXACT_COLLECTION_CONTAINER) + ":" + FFichePrincipale.Glory.ResultatEvenement.RCWMessage + System.Environment.NewLine,
-                    Routine.JustifieD("ERREUR CODE", __STATUS_EVENEMENT_EXACT_COLLECTION_CONTAINER) + ":" + FFichePrincipale.Glory.ResultatEvenement.ErreurCode + System.Environment.NewLine,
-                    Routine.JustifieD("URL", __STATUS_EVENEMENT_EXACT_COLLECTION_CONTAINER) + ":" + FFichePrincipale.Glory.ResultatEvenement.Url + System.Environment.NewLine
+                    Routine.JustifieD("EVENEMENT RECU", 20) + ":" + System.Environment.NewLine,
+                    Routine.JustifieD("TRAITEMENT EN COURS", 20) + ":" + StrTraitementEnCours(FFichePrincipale.Glory.ResultatEvenement.TypeTraitementEnCours) + System.Environment.NewLine,
+                    Routine.JustifieD("EVENEMENT", 20) + ":" + StrEvenement(FFichePrincipale.Glory.ResultatEvenement.CodeEvenement) + System.Environment.NewLine,
+                    Routine.JustifieD("MESSAGE APPAREIL", 20) + ":" + FFichePrincipale.Glory.ResultatEvenement.AppareilMessage + System.Environment.NewLine,
+                    Routine.JustifieD("MESSAGE RBW", 20) + ":" + FFichePrincipale.Glory.ResultatEvenement.RBWMessage + System.Environment.NewLine,
+                    Routine.JustifieD("MESSAGE RCW", 20) + ":" + FFichePrincipale.Glory.ResultatEvenement.RCWMessage + System.Environment.NewLine,
+                    Routine.JustifieD("ERREUR CODE", 20) + ":" + FFichePrincipale.Glory.ResultatEvenement.ErreurCode + System.Environment.NewLine,
+                    Routine.JustifieD("URL", 20) + ":" + FFichePrincipale.Glory.ResultatEvenement.Url + System.Environment.NewLine
                   );
                 
             }
@@ -654,25 +650,25 @@ using System.Xml;
             {
 
                 case -1: return "AUCUN TRAITEMENT";
-                case 1: return "TEST DE CONNEXION";
-                case 2: return "GETSTATUS";
-                case 3: return "ETAT INTERFACE";
-                case 4: return "INVENTAIRE";
-                case 6: return "ENCAISSEMENT";
-                case 7: return "ANNULE ENCAISSEMENT";
-                case 8: return "COLLECT";
-                case 9: return "COMMENCER REMPLISSAGE ENTRANCE";
-                case 10: return "ARRETER REMPLISSAGE ENTRANCE";
-                case 11: return "ANNULER REMPLISSAGE ENTRANCE";
-                case 12: return "RESET";
-                case 13: return "DEMARRER EVENEMENT";
-                case 14: return "ARRETER EVENEMENT";
-                case 15: return "COMMENCER CASHIN";
-                case 16: return "ARRETER CASHIN";
-                case 17: return "ANNULER CASHIN";
-                case 18: return "CASHOUT";
-                case 25: return "COMMENCER REMPLISSAGE CASSETTE";
-                case 26: return "ARRETER REMPLISSAGE CASSETTE";
+                case TServeurBritelor.__DEMANDE_TEST_CONNEXION: return "TEST DE CONNEXION";
+                case TServeurBritelor.__DEMANDE_GETSTATUS: return "GETSTATUS";
+                case TServeurBritelor.__DEMANDE_ETAT_INTERFACE: return "ETAT INTERFACE";
+                case TServeurBritelor.__DEMANDE_INVENTAIRE: return "INVENTAIRE";
+                case TServeurBritelor.__DEMANDE_ENCAISSEMENT: return "ENCAISSEMENT";
+                case TServeurBritelor.__DEMANDE_ANNULE_ENCAISSEMENT: return "ANNULE ENCAISSEMENT";
+                case TServeurBritelor.__DEMANDE_COLLECT: return "COLLECT";
+                case TServeurBritelor.__DEMANDE_COMMENCER_REMPLISSAGE_ENTRANCE: return "COMMENCER REMPLISSAGE ENTRANCE";
+                case TServeurBritelor.__DEMANDE_ARRETER_REMPLISSAGE_ENTRANCE: return "ARRETER REMPLISSAGE ENTRANCE";
+                case TServeurBritelor.__DEMANDE_ANNULER_REMPLISSAGE_ENTRANCE: return "ANNULER REMPLISSAGE ENTRANCE";
+                case TServeurBritelor.__DEMANDE_RESET: return "RESET";
+                case TServeurBritelor.__DEMANDE_DEMARRER_EVENEMENT: return "DEMARRER EVENEMENT";
+                case TServeurBritelor.__DEMANDE_ARRETER_EVENEMENT: return "ARRETER EVENEMENT";
+                case TServeurBritelor.__DEMANDE_COMMENCER_CASHIN: return "COMMENCER CASHIN";
+                case TServeurBritelor.__DEMANDE_ARRETER_CASHIN: return "ARRETER CASHIN";
+                case TServeurBritelor.__DEMANDE_ANNULER_CASHIN: return "ANNULER CASHIN";
+                case TServeurBritelor.__DEMANDE_CASHOUT: return "CASHOUT";
+                case TServeurBritelor.__DEMANDE_COMMENCER_REMPLISSAGE_CASSETTE: return "COMMENCER REMPLISSAGE CASSETTE";
+                case TServeurBritelor.__DEMANDE_ARRETER_REMPLISSAGE_CASSETTE: return "ARRETER REMPLISSAGE CASSETTE";
 
                 default: return "TRAITEMENT INCONNU";
             }
@@ -1155,7 +1151,7 @@ using System.Xml;
 
             // Cash unit nodes.
             XmlNodeList nodelistcashunit = cashunitsnode.SelectNodes("./CashUnit");
-            int numdenomination = 0;
+            int numcashunit = 0;
             BrueBox.CashUnitType[] lpcashunit = new BrueBox.CashUnitType[nodelistcashunit.Count];
 
             foreach (XmlNode cashunitnode in nodelistcashunit)
@@ -1189,8 +1185,8 @@ using System.Xml;
 
                 unit.Denomination = lpdenomination;
 
-                lpcashunit[numdenomination] = unit;
-                numdenomination++;
+                lpcashunit[numcashunit] = unit;
+                numcashunit++;
             }
 
             cash.CashUnit = lpcashunit;
@@ -1203,7 +1199,7 @@ using System.Xml;
 
         // MAJ Tiroir
         // On met à jour le statut total uniquement si la denomination a le DevID à 3.
-        FFichePrincipale.Glory.AlimenteTiroir(lpInventory.Cash, lpInventory.CashUnits, FFichePrincipale.Glory.ResultatEvenement.Tiroir, 3, 4, ref FFichePrincipale.Glory.ResultatEvenement.Info);                                           
+        FFichePrincipale.Glory.AlimenteTiroir(lpInventory.Cash, lpInventory.CashUnits, FFichePrincipale.Glory.ResultatEvenement.Tiroir, TGlory.__FCC_RES_MACHINE_INV, TGlory.__FCC_RES_DISPENSABLE_INV, ref FFichePrincipale.Glory.ResultatEvenement.Info);                                           
         
     }
 
