@@ -543,7 +543,7 @@ namespace TORRIZO
                 }
                 Reponse.Resultat = Routine.Entier(LResponse.result);
                 Reponse.Message = TLibrairie.GetMsgResultat(Reponse.Resultat);
-                AlimenteTiroir(LResponse.Cash, LResponse.CashUnits, Reponse.Tiroir, 3, 4, ref Reponse.Info1);
+                AlimenteTiroir(LResponse.Cash, LResponse.CashUnits, Reponse.Tiroir, __FCC_RES_MACHINE_INV, __FCC_RES_DISPENSABLE_INV, ref Reponse.Info1);
                 #endregion
             }
             catch(Exception LEx)
@@ -740,7 +740,7 @@ namespace TORRIZO
                 Reponse.Resultat = Routine.Entier(arg.Result.result);
                 Reponse.Message = TLibrairie.GetMsgResultat(Reponse.Resultat);
                 //recuperer unitno et st et piece et denomination et RESIDU et OVFSTATE
-                AlimenteTiroir(arg.Result.Cash, arg.Result.CashUnits, Reponse.Tiroir, 3, 4, ref Reponse.Info1);
+                AlimenteTiroir(arg.Result.Cash, arg.Result.CashUnits, Reponse.Tiroir, __FCC_RES_MACHINE_INV, __FCC_RES_DISPENSABLE_INV, ref Reponse.Info1);
                 #endregion
                 TLibrairie.TraitementEnCours--;
             }
@@ -749,7 +749,7 @@ namespace TORRIZO
                 TLibrairie.TraitementEnCours--;
                 Reponse.Erreur = true;
                 Reponse.Resultat = __RESULT_EXCEPTION;
-                Reponse.Message = Convert.ToString("EXCEPTION SUR FONCTION [TGlory.InventoryOperationCompletedEventHandler] -> " + LEx.Message);
+                Reponse.Message = "EXCEPTION SUR FONCTION [TGlory.InventoryOperationCompletedEventHandler] -> " + LEx.Message;
             }
         }
         #endregion
@@ -777,8 +777,7 @@ namespace TORRIZO
                 BrueBoxAsync.Timeout = 6000000;
                 BrueBoxAsync.ChangeOperationAsync(LRequest);
                 
-                // 1 is the same value as __DEMANDE_TRANSMISE.
-                Reponse.Resultat = 1;
+                Reponse.Resultat = __DEMANDE_TRANSMISE;
                 Reponse.Message = "DEMANDE D'ENCAISSEMENT TRANSMISE.";
                 Reponse.Erreur = false;
                 FFichePrincipale.Log("StartChangeAsync : Montant : " + LRequest.Amount + Environment.NewLine);
@@ -837,7 +836,7 @@ namespace TORRIZO
                 {
                     Reponse.Info2 = arg.Result.ManualDeposit;
                 }
-                AlimenteTiroir(arg.Result.Cash, null, Reponse.Tiroir, 1, 2, ref info1);
+                AlimenteTiroir(arg.Result.Cash, null, Reponse.Tiroir, __FCC_RES_ENCAISSEMENT, __FCC_RES_RENDU, ref info1);
                 #endregion
                 FFichePrincipale.Log(Routine.JustifieD("ChangeOperationCompletedEventHandler", 20) + ":" + Environment.NewLine,
                     Routine.JustifieD("Reponse.Resultat", 20) + ":" + Reponse.Resultat.ToString() + Environment.NewLine,
@@ -1214,7 +1213,7 @@ namespace TORRIZO
                     Reponse.Info2 = arg.Result.ManualDeposit;
                 }
                 //recuperer unitno et st et piece et denomination et RESIDU
-                AlimenteTiroir(arg.Result.Cash, null, Reponse.Tiroir, 1, 2, ref Reponse.Info1);
+                AlimenteTiroir(arg.Result.Cash, null, Reponse.Tiroir, __FCC_RES_ENCAISSEMENT, __FCC_RES_RENDU, ref Reponse.Info1);
                 #endregion
                 TLibrairie.TraitementEnCours--;
             }
@@ -1320,7 +1319,7 @@ namespace TORRIZO
                 Reponse.Message = TLibrairie.GetMsgResultat(Reponse.Resultat);
                 //espèces manuelles
                 Reponse.Info2 = LResponse.ManualDeposit;
-                AlimenteTiroir(LResponse.Cash, null, Reponse.Tiroir, 1, 2, ref Reponse.Info1);
+                AlimenteTiroir(LResponse.Cash, null, Reponse.Tiroir, __FCC_RES_ENCAISSEMENT, __FCC_RES_RENDU, ref Reponse.Info1);
                 TLibrairie.TraitementEnCours--;
                 return !Reponse.Erreur;
             }
@@ -1344,8 +1343,8 @@ namespace TORRIZO
         {
             // Face values in cents, in drawer index order. For example, "200" is the 2 euro coin
             // at index 0 and "50000" is the 500 euro note at index 0 of the notes.
-            string[] Valeur200 = { "200", "100", "50", "20", "10", "5", "2", "1" };
-            string[] Valeur200000 = { "50000", "20000", "10000", "5000", "2000", "1000", "500" };
+            string[] ValeursPieces = { "200", "100", "50", "20", "10", "5", "2", "1" };
+            string[] ValeursBillets = { "50000", "20000", "10000", "5000", "2000", "1000", "500" };
             try
             {
                 TLibrairie.TraitementEnCours++;
@@ -1359,7 +1358,7 @@ namespace TORRIZO
                 LRequest.Cash.type = "2";
                 // 15 slots, one per denomination: 8 coins plus 7 notes. A denomination with a
                 // count of 0 leaves its slot null, so the request can contain gaps.
-                LRequest.Cash.Denomination = new DenominationType[__STATUS_CODE_READLOG];//COUNT nb denoms
+                LRequest.Cash.Denomination = new DenominationType[15];//COUNT nb denoms
                 for (int iLBoucle = 0; iLBoucle < 8; iLBoucle++)
                 {
                     if (Requete.Tiroir.RCW100_Piece.Piece[iLBoucle] > 0)
@@ -1368,7 +1367,7 @@ namespace TORRIZO
                         LRequest.Cash.Denomination[iLBoucle].devid = __DEVID_RCW100.ToString();
                         LRequest.Cash.Denomination[iLBoucle].Status = __RESULT_COMPLETE.ToString();
                         LRequest.Cash.Denomination[iLBoucle].cc = "EUR";
-                        LRequest.Cash.Denomination[iLBoucle].fv = Valeur200[iLBoucle];
+                        LRequest.Cash.Denomination[iLBoucle].fv = ValeursPieces[iLBoucle];
                         LRequest.Cash.Denomination[iLBoucle].Piece = Requete.Tiroir.RCW100_Piece.Piece[iLBoucle].ToString();
                     }
                 }
@@ -1380,7 +1379,7 @@ namespace TORRIZO
                         LRequest.Cash.Denomination[iLBoucle + 8].devid = __DEVID_RBW100.ToString();
                         LRequest.Cash.Denomination[iLBoucle + 8].Status = __RESULT_COMPLETE.ToString();
                         LRequest.Cash.Denomination[iLBoucle + 8].cc = "EUR";
-                        LRequest.Cash.Denomination[iLBoucle + 8].fv = Valeur200000[iLBoucle];
+                        LRequest.Cash.Denomination[iLBoucle + 8].fv = ValeursBillets[iLBoucle];
                         LRequest.Cash.Denomination[iLBoucle + 8].Piece = Requete.Tiroir.RBW100_Billet.Piece[iLBoucle].ToString();
                     }
                 }
@@ -1452,8 +1451,8 @@ namespace TORRIZO
         /// <returns></returns>
         public bool CollectOperationAsync(TRequete Requete)
         {
-            string[] Valeur200 = { "200", "100", "50", "20", "10", "5", "2", "1" };
-            string[] Valeur200000 = { "50000", "20000", "10000", "5000", "2000", "1000", "500" };
+            string[] ValeursPieces = { "200", "100", "50", "20", "10", "5", "2", "1" };
+            string[] ValeursBillets = { "50000", "20000", "10000", "5000", "2000", "1000", "500" };
             try
             {
                 TLibrairie.TraitementEnCours++;
@@ -1477,14 +1476,14 @@ namespace TORRIZO
                 LRequest.Cash = new CashType();
                 // Cash type 5 marks the list as the per-denomination amounts to collect.
                 LRequest.Cash.type = __FCC_REQ_COLLECTION_CASH_INFO.ToString();
-                LRequest.Cash.Denomination = new DenominationType[__STATUS_CODE_READLOG];//COUNT nb denoms
+                LRequest.Cash.Denomination = new DenominationType[15];//COUNT nb denoms
                 for (int iLBoucle = 0; iLBoucle < 8; iLBoucle++)
                 {
                     LRequest.Cash.Denomination[iLBoucle] = new DenominationType();
                     LRequest.Cash.Denomination[iLBoucle].devid = __DEVID_RCW100.ToString();
                     LRequest.Cash.Denomination[iLBoucle].Status = __RESULT_COMPLETE.ToString();
                     LRequest.Cash.Denomination[iLBoucle].cc = "EUR";
-                    LRequest.Cash.Denomination[iLBoucle].fv = Valeur200[iLBoucle];
+                    LRequest.Cash.Denomination[iLBoucle].fv = ValeursPieces[iLBoucle];
                     LRequest.Cash.Denomination[iLBoucle].Piece = Requete.Tiroir.RCW100_Piece.Piece[iLBoucle].ToString();
                 }
                 for (int iLBoucle = 0; iLBoucle < 7; iLBoucle++)
@@ -1493,7 +1492,7 @@ namespace TORRIZO
                     LRequest.Cash.Denomination[iLBoucle + 8].devid = __DEVID_RBW100.ToString();
                     LRequest.Cash.Denomination[iLBoucle + 8].Status = __RESULT_COMPLETE.ToString();
                     LRequest.Cash.Denomination[iLBoucle + 8].cc = "EUR";
-                    LRequest.Cash.Denomination[iLBoucle + 8].fv = Valeur200000[iLBoucle];
+                    LRequest.Cash.Denomination[iLBoucle + 8].fv = ValeursBillets[iLBoucle];
                     LRequest.Cash.Denomination[iLBoucle + 8].Piece = Requete.Tiroir.RBW100_Billet.Piece[iLBoucle].ToString();
                 }
                 //envoi de la demande
@@ -1653,7 +1652,7 @@ namespace TORRIZO
                 //espèces manuelles
                 Reponse.Info2 = LResponse.ManualDeposit;
                 //recuperer unitno et st et piece et denomination et RESIDU
-                AlimenteTiroir(LResponse.Cash, null, Reponse.Tiroir, 1, 2, ref Reponse.Info1 );
+                AlimenteTiroir(LResponse.Cash, null, Reponse.Tiroir, __FCC_RES_ENCAISSEMENT, __FCC_RES_RENDU, ref Reponse.Info1 );
                 TLibrairie.TraitementEnCours--;
                 return !Reponse.Erreur;
             }
@@ -1673,8 +1672,7 @@ namespace TORRIZO
         /// <returns></returns>
         public bool StartReplenishmentFromCassetteOperation(TRequete Requete)
         {
-            string[] Valeur200 = { "200", "100", "50", "20", "10", "5", "2", "1" };
-            string[] Valeur200000 = { "50000", "20000", "10000", "5000", "2000", "1000", "500" };
+            string[] ValeursPieces = { "200", "100", "50", "20", "10", "5", "2", "1" };
             try
             {
                 TLibrairie.TraitementEnCours++;
@@ -1692,15 +1690,15 @@ namespace TORRIZO
                 if (Requete.Partial == __COLLECT_PRTL_TYPE_CASH)
                 {
                     CashType LCash = new CashType();
-                    LCash.type = 5.ToString();
-                    LCash.Denomination = new DenominationType[__STATUS_CODE_READLOG];//COUNT nb denoms
+                    LCash.type = "5";
+                    LCash.Denomination = new DenominationType[15];//COUNT nb denoms
                     for (int iLBoucle = 0; iLBoucle < 8; iLBoucle++)
                     {
                         LCash.Denomination[iLBoucle] = new DenominationType();
                         LCash.Denomination[iLBoucle].devid = __DEVID_RCW100.ToString();
                         LCash.Denomination[iLBoucle].Status = __RESULT_COMPLETE.ToString();
                         LCash.Denomination[iLBoucle].cc = "EUR";
-                        LCash.Denomination[iLBoucle].fv = Valeur200[iLBoucle];
+                        LCash.Denomination[iLBoucle].fv = ValeursPieces[iLBoucle];
                         LCash.Denomination[iLBoucle].Piece = Requete.Tiroir.RCW100_Piece.Piece[iLBoucle].ToString();
                     }
                     LRequest.Cash = new CashType[1];
@@ -1775,8 +1773,8 @@ namespace TORRIZO
         /// </summary>
         public bool EnableDenomination(TRequete Requete)
         {
-            string[] Valeur200 = { "200", "100", "50", "20", "10", "5", "2", "1" };
-            string[] Valeur200000 = { "50000", "20000", "10000", "5000", "2000", "1000", "500" };
+            string[] ValeursPieces = { "200", "100", "50", "20", "10", "5", "2", "1" };
+            string[] ValeursBillets = { "50000", "20000", "10000", "5000", "2000", "1000", "500" };
             try
             {
                 TLibrairie.TraitementEnCours++;
@@ -1788,7 +1786,7 @@ namespace TORRIZO
                 LRequest.SeqNo = Requete.NumSequence;
                 //Espèces
                 LRequest.Cash = new CashType();
-                LRequest.Cash.type = 5.ToString();
+                LRequest.Cash.type = "5";
                 //preparation nb denominations à mettre en enable
                 int iNb = 0;
                 for (int iLBoucle = 0; iLBoucle < 8; iLBoucle++)
@@ -1817,7 +1815,7 @@ namespace TORRIZO
                         LRequest.Cash.Denomination[iNb].devid = __DEVID_RCW100.ToString();
                         LRequest.Cash.Denomination[iNb].Status = __RESULT_COMPLETE.ToString();
                         LRequest.Cash.Denomination[iNb].cc = "EUR";
-                        LRequest.Cash.Denomination[iNb].fv = Valeur200[iLBoucle];
+                        LRequest.Cash.Denomination[iNb].fv = ValeursPieces[iLBoucle];
                         // The count is sent as "0" because only the denomination identity matters
                         // for enabling.
                         LRequest.Cash.Denomination[iNb].Piece = "0";
@@ -1832,7 +1830,7 @@ namespace TORRIZO
                         LRequest.Cash.Denomination[iNb].devid = __DEVID_RBW100.ToString();
                         LRequest.Cash.Denomination[iNb].Status = __RESULT_COMPLETE.ToString();
                         LRequest.Cash.Denomination[iNb].cc = "EUR";
-                        LRequest.Cash.Denomination[iNb].fv = Valeur200000[iLBoucle];
+                        LRequest.Cash.Denomination[iNb].fv = ValeursBillets[iLBoucle];
                         LRequest.Cash.Denomination[iNb].Piece = "0";
                         iNb++;
                     }
@@ -1866,8 +1864,8 @@ namespace TORRIZO
         /// </summary>
         public bool DisableDenomination(TRequete Requete)
         {
-            string[] Valeur200 = { "200", "100", "50", "20", "10", "5", "2", "1" };
-            string[] Valeur200000 = { "50000", "20000", "10000", "5000", "2000", "1000", "500" };
+            string[] ValeursPieces = { "200", "100", "50", "20", "10", "5", "2", "1" };
+            string[] ValeursBillets = { "50000", "20000", "10000", "5000", "2000", "1000", "500" };
             try
             {
                 TLibrairie.TraitementEnCours++;
@@ -1908,7 +1906,7 @@ namespace TORRIZO
                         LRequest.Cash.Denomination[iNb].devid = __DEVID_RCW100.ToString();
                         LRequest.Cash.Denomination[iNb].Status = __RESULT_COMPLETE.ToString();
                         LRequest.Cash.Denomination[iNb].cc = "EUR";
-                        LRequest.Cash.Denomination[iNb].fv = Valeur200[iLBoucle];
+                        LRequest.Cash.Denomination[iNb].fv = ValeursPieces[iLBoucle];
                         LRequest.Cash.Denomination[iNb].Piece = "0";
                         iNb++;
                     }
@@ -1921,7 +1919,7 @@ namespace TORRIZO
                         LRequest.Cash.Denomination[iNb].devid = __DEVID_RBW100.ToString();
                         LRequest.Cash.Denomination[iNb].Status = __RESULT_COMPLETE.ToString();
                         LRequest.Cash.Denomination[iNb].cc = "EUR";
-                        LRequest.Cash.Denomination[iNb].fv = Valeur200000[iLBoucle];
+                        LRequest.Cash.Denomination[iNb].fv = ValeursBillets[iLBoucle];
                         LRequest.Cash.Denomination[iNb].Piece = "0";
                         iNb++;
                     }
@@ -2053,8 +2051,8 @@ namespace TORRIZO
         /// <param name="Tiroir"></param>
         public void AlimenteUnTiroir(DenominationType[] denominations, TTiroir Tiroir)
         {
-            int ibp = 0;
-            int ibn = 0;
+            int indiceBillet = 0;
+            int indicePiece = 0;
             if (denominations != null)
             {
                 for (int LJ = 0; LJ < (denominations).Length; LJ++)
@@ -2063,8 +2061,8 @@ namespace TORRIZO
                     {
                         //alimentation tiroir billet
                         //index billet
-                        ibp = IndiceBilletID(denominations[LJ].fv);
-                        if (ibp > -1)
+                        indiceBillet = IndiceBilletID(denominations[LJ].fv);
+                        if (indiceBillet > -1)
                         {
                             //lecture nom
                             float valeur = Routine.Entier(denominations[LJ].fv);
@@ -2072,28 +2070,28 @@ namespace TORRIZO
                             // 0.5. ToString follows the current culture, so a French culture gives
                             // "0,5".
                             valeur = valeur / 100;
-                            Tiroir.RBW100_Billet.Nom[ibp] = valeur.ToString();
+                            Tiroir.RBW100_Billet.Nom[indiceBillet] = valeur.ToString();
                             //lecture nb pieces
-                            Tiroir.RBW100_Billet.Piece[ibp] = Routine.Entier(denominations[LJ].Piece);
+                            Tiroir.RBW100_Billet.Piece[indiceBillet] = Routine.Entier(denominations[LJ].Piece);
                             //lecture etats
-                            Tiroir.RBW100_Billet.Status[ibp] = denominations[LJ].Status;
+                            Tiroir.RBW100_Billet.Status[indiceBillet] = denominations[LJ].Status;
                         }
                     }
                     else if (Routine.Entier(denominations[LJ].devid) == __DEVID_RCW100 )
                     {
                         //alimentation tiroir piece
                         //index piece
-                        ibn = IndicePieceID(denominations[LJ].fv);
-                        if (ibn > -1)
+                        indicePiece = IndicePieceID(denominations[LJ].fv);
+                        if (indicePiece > -1)
                         {
                             //lecture nom
                             float valeur = Routine.Entier(denominations[LJ].fv);
                             valeur = valeur / 100;
-                            Tiroir.RCW100_Piece.Nom[ibn] = valeur.ToString();
+                            Tiroir.RCW100_Piece.Nom[indicePiece] = valeur.ToString();
                             //lecture nb pieces
-                            Tiroir.RCW100_Piece.Piece[ibn] = Routine.Entier(denominations[LJ].Piece);
+                            Tiroir.RCW100_Piece.Piece[indicePiece] = Routine.Entier(denominations[LJ].Piece);
                             //lecture etats
-                            Tiroir.RCW100_Piece.Status[ibn] = denominations[LJ].Status;
+                            Tiroir.RCW100_Piece.Status[indicePiece] = denominations[LJ].Status;
                         }
 
                     }
@@ -2167,7 +2165,7 @@ namespace TORRIZO
                             }
                             else if ((chn == UNITNO_RBW_MIXSTCK1) || (chn == UNITNO_RBW_MIXSTCK2) || (chn == UNITNO_RBW_MIXSTCK3) || (chn == UNITNO_RBW_MIXSTCK4) || (chn == UNITNO_RBW_MIXSTCK5) || (chn == UNITNO_RBW_MIXSTCK6))
                             {
-                                if (chs != __RESULT_SESSION_TIMEOUT)
+                                if (chs != 22)
                                 {
                                     ibp = 0;
                                     DenominationType[] Denomination;
@@ -2183,7 +2181,7 @@ namespace TORRIZO
                             }
                             else if ((chn == UNITNO_RBW_UBOX1C1) || (chn == UNITNO_RBW_UBOX1C2) || (chn == UNITNO_RBW_UBOX1C3) || (chn == UNITNO_RBW_UBOX1C4A))
                             {
-                                if (chs != __RESULT_SESSION_TIMEOUT)
+                                if (chs != 22)
                                 {
                                     ibn = 0;
                                     DenominationType[] Denomination;
@@ -2199,7 +2197,7 @@ namespace TORRIZO
                             }
                             else if ((chn == UNITNO_RBW_UBOX2C1) || (chn == UNITNO_RBW_UBOX2C2) || (chn == UNITNO_RBW_UBOX2C3) || (chn == UNITNO_RBW_UBOX2C4A))
                             {
-                                if (chs != __RESULT_SESSION_TIMEOUT)
+                                if (chs != 22)
                                 {
                                     nbp = 0;
                                     DenominationType[] Denomination;
@@ -2229,7 +2227,7 @@ namespace TORRIZO
                             int chs = Int32.Parse(CashUnit[LJ].st);
                             if (chn == __UNITNO_RCW_OVF)
                             {
-                                if (chs != __RESULT_SESSION_TIMEOUT)
+                                if (chs != 22)
                                 {
                                     // The coin overflow count is set only when the unit's state is
                                     // not 22. Otherwise slot 8 receives -1.
@@ -2251,7 +2249,7 @@ namespace TORRIZO
                             }
                             else if (chn == UNITNO_RCW_MIX)
                             {
-                                if (chs != __RESULT_SESSION_TIMEOUT)
+                                if (chs != 22)
                                 {
                                     ipc_er = 0;
                                     DenominationType[] Denomination;
@@ -2310,7 +2308,7 @@ namespace TORRIZO
                     DevID = objTabInfoVerifyCollectContainer[IndiceVerify].devid;
                     if (objTabInfoVerifyCollectContainer[IndiceVerify].val == TLibrairie.RVERIVAL_1_NECESS.ToString())
                     {
-                        if (Routine.Entier(DevID) ==  1)
+                        if (Routine.Entier(DevID) == __DEVID_RBW100)
                         {
                             Reponse.Info1 = "IF_CASSETTE";
                         }
