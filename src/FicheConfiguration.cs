@@ -77,7 +77,7 @@ namespace TORRIZO
       EAdresseIPAttenteCash.Text = TLibrairie.AdresseIPAttenteCash ;
       // NumericUpDown throws ArgumentOutOfRangeException for a value outside its range (ports
       // 0–65535, timeout 1–360), so an out-of-range stored setting stops loading here.
-      ENumPortCash .Value = (decimal) TLibrairie.PortCash ;
+      ENumPortCash .Value = TLibrairie.PortCash ;
       ENumPortBritelor.Value = TLibrairie.PortBritelor;
       CheckEchangeInterface.Checked = TLibrairie.TraceEchangeInterface ;
       CheckTraceTrameBritelor.Checked = TLibrairie.TraceTrameBritelor;
@@ -89,7 +89,7 @@ namespace TORRIZO
       // XML tracing starts off.
       CheckTraceHeartBeat.Enabled = CheckXML.Checked ;    
       CheckSauveLog .Checked = TLibrairie.SauveLog ;   
-      ETimeOutEvenement.Value = (decimal) TLibrairie.TimeOutEvenement;
+      ETimeOutEvenement.Value = TLibrairie.TimeOutEvenement;
       CheckModeHTTPS.Checked = TLibrairie.ModeHTTPS;
     }
 

@@ -84,7 +84,7 @@ namespace TORRIZO
                             // Only events with code 1 from the two entrance cassettes or the
                             // collector update the amount shown; any other event leaves the box
                             // unchanged.
-                            if (FFichePrincipale.Glory.ResultatEvenement.CodeEvenement == 1)
+                            if (FFichePrincipale.Glory.ResultatEvenement.CodeEvenement == (int)TEnumEvenement.eveAppareil)
                             {
                                 if ((FFichePrincipale.Glory.ResultatEvenement.AppareilCode == TTypeAppareil.taCassette1Entrance) || (FFichePrincipale.Glory.ResultatEvenement.AppareilCode == TTypeAppareil.taCassette2Entrance) ||
                                     (FFichePrincipale.Glory.ResultatEvenement.AppareilCode == TTypeAppareil.taCollecteur))
@@ -245,7 +245,7 @@ namespace TORRIZO
                         {
                             Application.DoEvents();
 
-                            if (FFichePrincipale.Glory.ResultatEvenement.CodeEvenement == 1)
+                            if (FFichePrincipale.Glory.ResultatEvenement.CodeEvenement == (int)TEnumEvenement.eveAppareil)
                             {
                                 if ((FFichePrincipale.Glory.ResultatEvenement.AppareilCode == TTypeAppareil.taCassette1Entrance) || (FFichePrincipale.Glory.ResultatEvenement.AppareilCode == TTypeAppareil.taCassette2Entrance) ||
                                     (FFichePrincipale.Glory.ResultatEvenement.AppareilCode == TTypeAppareil.taCollecteur))
